@@ -15,7 +15,7 @@ namespace Proto001 {
         private System.Collections.ArrayList _availableNodes;
         private string _name = string.Empty;
         private Guid _id = System.Guid.NewGuid();
-        private int _powerUnits = 1;
+        private int _powerUnits = DefaultPower;
         /// <summary>
         /// Children managed by this node; their count decides IsServerNode.
         /// </summary>
@@ -84,7 +84,7 @@ namespace Proto001 {
             _nodeList.Remove(node);
             // With no children left, power returns to the default of one unit.
             if (_nodeList.Count == 0) {
-                _powerUnits = 1;
+                _powerUnits = DefaultPower;
             }
             else {
                 _powerUnits -= node.PowerUnits;
