@@ -75,8 +75,7 @@ namespace Proto001.TestImpl {
 				double result = 0;
 				// Left Riemann sum; the last step may overshoot To by up to one step width.
 				for(double pos = task.From; pos < task.To; pos += 0.0001) {
-					double fpos = pos;
-					result += fpos * 0.0001;
+					result += pos * 0.0001;
 				}
 
 				return new Result(taskBase, result);
