@@ -87,19 +87,19 @@ namespace Proto001.TestImpl {
 			/// <summary>
 			/// Running sum of partial results, read by Merge.
 			/// </summary>
-			private double d = 0;
+			private double _sum = 0;
 
 			public ResultMerger(TaskBase task) : base(task) {
 			}
 
 			#region Overrides of ResultMergerBase
 			public override void AddResult(ResultBase result) {
-				d += ((Result)result).Value;
+				_sum += ((Result)result).Value;
 			}
 
 			public override ResultBase Merge() {
 				// The merged result carries the ID of the task given to the constructor.
-				return new Result(Task, d);
+				return new Result(Task, _sum);
 			}
 			#endregion
 		}
